@@ -1,0 +1,244 @@
+// Stand-in for Add-in Express (AddinExpress.MSO), a commercial library that no registry serves.
+// It holds only the types and members that the add-in calls; the host raises a button's event
+// through the button's PerformClick, as Office does on a click.
+namespace AddinExpress.MSO
+{
+    /// <summary>
+    /// The ribbons that a ribbon control is shown on.
+    /// </summary>
+    public enum ADXRibbons
+    {
+        msrProjectProject
+    }
+
+    /// <summary>
+    /// The Office applications that an add-in or a command bar supports.
+    /// </summary>
+    public enum ADXOfficeHostApp
+    {
+        ohaProject
+    }
+
+    /// <summary>
+    /// How a command bar button shows its caption and icon.
+    /// </summary>
+    public enum ADXMsoButtonStyle
+    {
+        adxMsoButtonIconAndCaption
+    }
+
+    /// <summary>
+    /// The ribbon control that Office hands to a ribbon callback.
+    /// </summary>
+    public interface IRibbonControl
+    {
+    }
+
+    /// <summary>
+    /// The base of an add-in: the module that the host creates and hands its application to.
+    /// </summary>
+    public abstract class ADXAddinModule
+    {
+        public object HostApplication { get; set; }
+
+        public string AddinName { get; set; }
+
+        public string Description { get; set; }
+
+        public string Namespace { get; set; }
+
+        public bool RegisterForAllUsers { get; set; }
+
+        public ADXOfficeHostApp SupportedApps { get; set; }
+
+        /// <summary>
+        /// The container that holds the module's ribbon, menu and toolbar components.
+        /// </summary>
+        public abstract System.ComponentModel.IContainer GetContainer();
+
+        public virtual void UninstallControls()
+        {
+        }
+
+        public static void ADXRegister(System.Type t)
+        {
+        }
+
+        public static void ADXUnregister(System.Type t)
+        {
+        }
+    }
+
+    /// <summary>
+    /// A ribbon, menu or toolbar component, added on creation to the container it is made on.
+    /// </summary>
+    public abstract class ADXComponent : System.ComponentModel.Component
+    {
+        protected ADXComponent(System.ComponentModel.IContainer container)
+        {
+            container.Add(this);
+        }
+    }
+
+    /// <summary>
+    /// A component that holds child controls: a tab, a group, a bar, a menu or a popup.
+    /// </summary>
+    public abstract class ADXControlOwner : ADXComponent
+    {
+        protected ADXControlOwner(System.ComponentModel.IContainer container) : base(container)
+        {
+        }
+
+        public System.Collections.Generic.List<ADXComponent> Controls { get; } = new System.Collections.Generic.List<ADXComponent>();
+    }
+
+    public class ADXRibbonTab : ADXControlOwner
+    {
+        public ADXRibbonTab(System.ComponentModel.IContainer container) : base(container)
+        {
+        }
+
+        public string Caption { get; set; }
+
+        public string Id { get; set; }
+
+        public string InsertAfterIdMso { get; set; }
+
+        public ADXRibbons Ribbons { get; set; }
+
+        public bool Shared { get; set; }
+    }
+
+    public class ADXRibbonGroup : ADXControlOwner
+    {
+        public ADXRibbonGroup(System.ComponentModel.IContainer container) : base(container)
+        {
+        }
+
+        public string Caption { get; set; }
+
+        public string Id { get; set; }
+
+        public System.Drawing.Color ImageTransparentColor { get; set; }
+
+        public ADXRibbons Ribbons { get; set; }
+
+        public bool Shared { get; set; }
+    }
+
+    public class ADXRibbonButton : ADXComponent
+    {
+        public ADXRibbonButton(System.ComponentModel.IContainer container) : base(container)
+        {
+        }
+
+        public event System.Action<object, IRibbonControl, bool> OnClick;
+
+        public string Caption { get; set; }
+
+        public string Id { get; set; }
+
+        public int Image { get; set; }
+
+        public System.Windows.Forms.ImageList ImageList { get; set; }
+
+        public System.Drawing.Color ImageTransparentColor { get; set; }
+
+        public ADXRibbons Ribbons { get; set; }
+
+        public string ScreenTip { get; set; }
+
+        /// <summary>
+        /// Raises OnClick as Office does when the button is clicked; the add-in reads nothing of
+        /// Office's ribbon control, so none is passed.
+        /// </summary>
+        public void PerformClick(bool pressed)
+        {
+            this.OnClick?.Invoke(this, null, pressed);
+        }
+    }
+
+    /// <summary>
+    /// A toolbar of the host.
+    /// </summary>
+    public class ADXCommandBar : ADXControlOwner
+    {
+        public ADXCommandBar(System.ComponentModel.IContainer container) : base(container)
+        {
+        }
+
+        public string CommandBarName { get; set; }
+
+        public string CommandBarTag { get; set; }
+
+        public ADXOfficeHostApp SupportedApps { get; set; }
+
+        public bool Temporary { get; set; }
+
+        public int UpdateCounter { get; set; }
+    }
+
+    /// <summary>
+    /// The host's main menu, which Office keeps as a command bar of its own.
+    /// </summary>
+    public class ADXMainMenu : ADXCommandBar
+    {
+        public ADXMainMenu(System.ComponentModel.IContainer container) : base(container)
+        {
+        }
+
+        public ADXOfficeHostApp SupportedApp { get; set; }
+    }
+
+    public class ADXCommandBarPopup : ADXControlOwner
+    {
+        public ADXCommandBarPopup(System.ComponentModel.IContainer container) : base(container)
+        {
+        }
+
+        public int BeforeID { get; set; }
+
+        public string Caption { get; set; }
+
+        public string ControlTag { get; set; }
+
+        public bool Temporary { get; set; }
+
+        public int UpdateCounter { get; set; }
+    }
+
+    public class ADXCommandBarButton : ADXComponent
+    {
+        public ADXCommandBarButton(System.ComponentModel.IContainer container) : base(container)
+        {
+        }
+
+        public event System.Action<object> Click;
+
+        public string Caption { get; set; }
+
+        public string ControlTag { get; set; }
+
+        public int Image { get; set; }
+
+        public System.Windows.Forms.ImageList ImageList { get; set; }
+
+        public System.Drawing.Color ImageTransparentColor { get; set; }
+
+        public ADXMsoButtonStyle Style { get; set; }
+
+        public bool Temporary { get; set; }
+
+        public string TooltipText { get; set; }
+
+        public int UpdateCounter { get; set; }
+
+        /// <summary>
+        /// Raises Click as Office does when the button is clicked.
+        /// </summary>
+        public void PerformClick()
+        {
+            this.Click?.Invoke(this);
+        }
+    }
+}
