@@ -1,6 +1,6 @@
 // Stand-in for Add-in Express (AddinExpress.MSO), a commercial library that no registry serves.
 // It holds only the types and members that the add-in calls; the host raises a button's event
-// through the button's PerformClick, as Office does on a click.
+// through the button's PerformClick, as Office does on a click, and registers the add-in for Office.
 namespace AddinExpress.MSO
 {
     /// <summary>
@@ -56,16 +56,56 @@ namespace AddinExpress.MSO
         /// </summary>
         public abstract System.ComponentModel.IContainer GetContainer();
 
+        /// <summary>
+        /// Takes the module's controls out of their bars, menus, tabs and ribbon groups, as removing
+        /// them from the host would.
+        /// </summary>
         public virtual void UninstallControls()
         {
+            foreach (System.ComponentModel.IComponent component in this.GetContainer().Components)
+            {
+                (component as ADXControlOwner)?.Controls.Clear();
+            }
         }
 
+        /// <summary>
+        /// Writes the Office add-in key of the module of type t, which makes the host load it.
+        /// </summary>
         public static void ADXRegister(System.Type t)
         {
+            ADXAddinModule module = (ADXAddinModule)System.Activator.CreateInstance(t);
+            using (Microsoft.Win32.RegistryKey key = module.Hive().CreateSubKey(ADXAddinModule.AddinKeyName(t)))
+            {
+                key.SetValue("FriendlyName", module.AddinName);
+                key.SetValue("Description", module.Description);
+                key.SetValue("LoadBehavior", 3, Microsoft.Win32.RegistryValueKind.DWord);
+            }
         }
 
+        /// <summary>
+        /// Uninstalls the controls of the module of type t and deletes its Office add-in key, if any.
+        /// </summary>
         public static void ADXUnregister(System.Type t)
         {
+            ADXAddinModule module = (ADXAddinModule)System.Activator.CreateInstance(t);
+            module.UninstallControls();
+            module.Hive().DeleteSubKey(ADXAddinModule.AddinKeyName(t), false);
+        }
+
+        /// <summary>
+        /// HKEY_LOCAL_MACHINE when the add-in registers for all users, else HKEY_CURRENT_USER.
+        /// </summary>
+        private Microsoft.Win32.RegistryKey Hive()
+        {
+            return this.RegisterForAllUsers ? Microsoft.Win32.Registry.LocalMachine : Microsoft.Win32.Registry.CurrentUser;
+        }
+
+        /// <summary>
+        /// The add-in key of type t for its host; Project (ohaProject) is the only one.
+        /// </summary>
+        private static string AddinKeyName(System.Type t)
+        {
+            return "Software\\Microsoft\\Office\\MS Project\\Addins\\" + System.Runtime.InteropServices.Marshal.GenerateProgIdForType(t);
         }
     }
 
@@ -126,17 +166,16 @@ namespace AddinExpress.MSO
         public bool Shared { get; set; }
     }
 
-    public class ADXRibbonButton : ADXComponent
+    /// <summary>
+    /// A ribbon or command bar button, which shows an image of its ImageList.
+    /// </summary>
+    public abstract class ADXButton : ADXComponent
     {
-        public ADXRibbonButton(System.ComponentModel.IContainer container) : base(container)
+        protected ADXButton(System.ComponentModel.IContainer container) : base(container)
         {
         }
 
-        public event System.Action<object, IRibbonControl, bool> OnClick;
-
         public string Caption { get; set; }
-
-        public string Id { get; set; }
 
         public int Image { get; set; }
 
@@ -144,17 +183,33 @@ namespace AddinExpress.MSO
 
         public System.Drawing.Color ImageTransparentColor { get; set; }
 
+        /// <summary>
+        /// Raises the button's click event, as Office does when the button is clicked.
+        /// </summary>
+        public abstract void PerformClick();
+    }
+
+    public class ADXRibbonButton : ADXButton
+    {
+        public ADXRibbonButton(System.ComponentModel.IContainer container) : base(container)
+        {
+        }
+
+        public event System.Action<object, IRibbonControl, bool> OnClick;
+
+        public string Id { get; set; }
+
         public ADXRibbons Ribbons { get; set; }
 
         public string ScreenTip { get; set; }
 
         /// <summary>
-        /// Raises OnClick as Office does when the button is clicked; the add-in reads nothing of
-        /// Office's ribbon control, so none is passed.
+        /// A plain ribbon button is never pressed, and the add-in reads nothing of Office's ribbon
+        /// control, so none is passed.
         /// </summary>
-        public void PerformClick(bool pressed)
+        public override void PerformClick()
         {
-            this.OnClick?.Invoke(this, null, pressed);
+            this.OnClick?.Invoke(this, null, false);
         }
     }
 
@@ -207,7 +262,7 @@ namespace AddinExpress.MSO
         public int UpdateCounter { get; set; }
     }
 
-    public class ADXCommandBarButton : ADXComponent
+    public class ADXCommandBarButton : ADXButton
     {
         public ADXCommandBarButton(System.ComponentModel.IContainer container) : base(container)
         {
@@ -215,15 +270,7 @@ namespace AddinExpress.MSO
 
         public event System.Action<object> Click;
 
-        public string Caption { get; set; }
-
         public string ControlTag { get; set; }
-
-        public int Image { get; set; }
-
-        public System.Windows.Forms.ImageList ImageList { get; set; }
-
-        public System.Drawing.Color ImageTransparentColor { get; set; }
 
         public ADXMsoButtonStyle Style { get; set; }
 
@@ -233,10 +280,7 @@ namespace AddinExpress.MSO
 
         public int UpdateCounter { get; set; }
 
-        /// <summary>
-        /// Raises Click as Office does when the button is clicked.
-        /// </summary>
-        public void PerformClick()
+        public override void PerformClick()
         {
             this.Click?.Invoke(this);
         }

@@ -35,5 +35,48 @@ namespace CYVETOR.Tests
                 Xunit.Assert.Equal(new string[] { "1 Plan the move", "3 Pack the offices", "4 Move in" }, System.Linq.Enumerable.Select(System.Linq.Enumerable.Cast<System.Windows.Forms.ListViewItem>(list.Items), item => item.Text + " " + item.SubItems[1].Text));
             }
         }
+
+        [Xunit.Fact]
+        public void RegisteringWritesTheOfficeAddinKeyAndUnregisteringDeletesIt()
+        {
+            string name = "Software\\Microsoft\\Office\\MS Project\\Addins\\CYVETOR.AddinModule";
+            string created = null;
+            foreach (string parent in new string[] { "Software\\Microsoft", "Software\\Microsoft\\Office" })
+            {
+                if (created == null && Microsoft.Win32.Registry.LocalMachine.OpenSubKey(parent) == null)
+                {
+                    created = parent;
+                }
+            }
+            bool registered = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(name) != null;
+            try
+            {
+                Host.Program.Main(new string[] { "/register" });
+
+                using (Microsoft.Win32.RegistryKey key = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(name))
+                {
+                    Xunit.Assert.Equal("Task Review 2013", key.GetValue("FriendlyName"));
+                    Xunit.Assert.Equal("OBTEREL Task Review 2013", key.GetValue("Description"));
+                    Xunit.Assert.Equal(Microsoft.Win32.RegistryValueKind.DWord, key.GetValueKind("LoadBehavior"));
+                    Xunit.Assert.Equal(3, key.GetValue("LoadBehavior"));
+                }
+
+                Host.Program.Main(new string[] { "/unregister" });
+                Xunit.Assert.Null(Microsoft.Win32.Registry.LocalMachine.OpenSubKey(name));
+                Host.Program.Main(new string[] { "/unregister" });
+                Xunit.Assert.Null(Microsoft.Win32.Registry.LocalMachine.OpenSubKey(name));
+            }
+            finally
+            {
+                if (registered)
+                {
+                    Host.Program.Main(new string[] { "/register" });
+                }
+                if (created != null)
+                {
+                    Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(created, false);
+                }
+            }
+        }
     }
 }

@@ -7,11 +7,17 @@ namespace Host
     public static class Program
     {
         /// <summary>
-        /// Opens the project file named by the first argument and shows the host window.
+        /// Opens the project file named by the first argument and shows the host window; or, as
+        /// regasm does, registers the add-in with /register or unregisters it with /unregister.
         /// </summary>
         [System.STAThread]
         public static void Main(string[] args)
         {
+            if (args[0] == "/register" || args[0] == "/unregister")
+            {
+                Program.Register(args[0] == "/register");
+                return;
+            }
             MSProject.ApplicationClass application = new MSProject.ApplicationClass();
             application.FileOpen(args[0]);
             CYVETOR.AddinModule module = new CYVETOR.AddinModule();
@@ -24,6 +30,33 @@ namespace Host
             form.Text = "Microsoft Project - " + module.AddinName;
             form.Controls.Add(panel);
             System.Windows.Forms.Application.Run(form);
+        }
+
+        /// <summary>
+        /// Calls the add-in's COM register or unregister function, found by its attribute, then
+        /// prints the values of the Office add-in key, or that it is gone.
+        /// </summary>
+        private static void Register(bool register)
+        {
+            System.Type type = typeof(CYVETOR.AddinModule);
+            System.Type attribute = register ? typeof(System.Runtime.InteropServices.ComRegisterFunctionAttribute) : typeof(System.Runtime.InteropServices.ComUnregisterFunctionAttribute);
+            foreach (System.Reflection.MethodInfo method in type.GetMethods())
+            {
+                if (method.IsDefined(attribute, false))
+                {
+                    method.Invoke(null, new object[] { type });
+                }
+            }
+            Microsoft.Win32.RegistryKey hive = new CYVETOR.AddinModule().RegisterForAllUsers ? Microsoft.Win32.Registry.LocalMachine : Microsoft.Win32.Registry.CurrentUser;
+            string name = "Software\\Microsoft\\Office\\MS Project\\Addins\\" + System.Runtime.InteropServices.Marshal.GenerateProgIdForType(type);
+            using (Microsoft.Win32.RegistryKey key = hive.OpenSubKey(name))
+            {
+                System.Console.WriteLine(hive.Name + "\\" + name + (key == null ? " is gone" : ""));
+                foreach (string value in key == null ? new string[0] : key.GetValueNames())
+                {
+                    System.Console.WriteLine("  " + value + " = " + key.GetValue(value));
+                }
+            }
         }
 
         /// <summary>
@@ -64,26 +97,17 @@ namespace Host
                 {
                     Program.AddButtons(buttons, path + popup.Caption + " > ", popup.Controls);
                 }
-                else if (control is AddinExpress.MSO.ADXRibbonButton ribbonButton)
+                else if (control is AddinExpress.MSO.ADXButton adxButton)
                 {
-                    buttons.Add(Program.Button(path + ribbonButton.Caption, ribbonButton.ImageList.Images[ribbonButton.Image], () => ribbonButton.PerformClick(false)));
-                }
-                else if (control is AddinExpress.MSO.ADXCommandBarButton barButton)
-                {
-                    buttons.Add(Program.Button(path + barButton.Caption, barButton.ImageList.Images[barButton.Image], barButton.PerformClick));
+                    System.Windows.Forms.Button button = new System.Windows.Forms.Button();
+                    button.Text = path + adxButton.Caption;
+                    button.Image = adxButton.ImageList.Images[adxButton.Image];
+                    button.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
+                    button.AutoSize = true;
+                    button.Click += (sender, e) => adxButton.PerformClick();
+                    buttons.Add(button);
                 }
             }
-        }
-
-        private static System.Windows.Forms.Button Button(string path, System.Drawing.Image image, System.Action click)
-        {
-            System.Windows.Forms.Button button = new System.Windows.Forms.Button();
-            button.Text = path;
-            button.Image = image;
-            button.TextImageRelation = System.Windows.Forms.TextImageRelation.ImageBeforeText;
-            button.AutoSize = true;
-            button.Click += (sender, e) => click();
-            return button;
         }
     }
 }
