@@ -295,8 +295,7 @@ namespace CYVETOR
             {
                 this.components = new System.ComponentModel.Container();
             }
-            System.ComponentModel.IContainer temp_Return = this.components;
-            return temp_Return;
+            return this.components;
         }
         
         /// <summary>
